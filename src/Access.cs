@@ -33,12 +33,12 @@ namespace PassStore
                 dr.Read();
                 try
                 {
-                    viewpw = MainWindow.decodeIt((string)dr["View"]);
+                    viewpw = PassStore.Access.decodeIt((string)dr["View"]);
                 }
                 catch { }
                 try
                 {
-                    modpw = MainWindow.decodeIt((string)dr["Modify"]);
+                    modpw = PassStore.Access.decodeIt((string)dr["Modify"]);
                 }
                 catch { }
 
@@ -111,6 +111,7 @@ namespace PassStore
             }
             if (((modpw + modpwConfirm).Trim()) == "")
             {
+                goodwrite = false;
                 MessageBox.Show("Modify password is blank which is not allowed!", "Warning - Blank Password", MessageBoxButtons.OK, MessageBoxIcon.Error);
             };
 

@@ -1,0 +1,1 @@
+CREATE TABLE Access ([ID] INTEGER PRIMARY KEY, [View] TEXT, [Modify] TEXT);
