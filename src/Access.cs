@@ -16,6 +16,7 @@ namespace PassStore
         {
             string viewpw = "";
             string modpw = "";
+            OleDbConnection objConn = null;
             if (MainWindow.dropBoxPath != "")
             {
                 cbExportToDropBox.Enabled = true;
@@ -23,7 +24,7 @@ namespace PassStore
 
             try
             {
-                OleDbConnection objConn = new OleDbConnection(MainWindow.connString.Replace("**FILE**", "\"" + MainWindow.fileName + "\""));
+                objConn = new OleDbConnection(MainWindow.connString.Replace("**FILE**", "\"" + MainWindow.fileName + "\""));
 
 
                 string strSQL = "SELECT * FROM Access WHERE ID=1;";
@@ -41,6 +42,7 @@ namespace PassStore
                     modpw = PassStore.Access.decodeIt((string)dr["Modify"]);
                 }
                 catch { }
+                dr.Close();
 
                 string showPWxDB = "0";
                 string exportPWxDB = "0";
@@ -77,7 +79,13 @@ namespace PassStore
                     cbExportToDropBox.Checked = false;
                 }
             }
-            catch { }
+            catch
+            {
+                if (objConn != null)
+                {
+                    objConn.Close();
+                }
+            }
 
             pwView.Text = viewpw;
             pwViewConfirm.Text = viewpw;
