@@ -34,12 +34,12 @@ namespace PassStore
                 dr.Read();
                 try
                 {
-                    viewpw = PassStore.Access.decodeIt((string)dr["View"]);
+                    viewpw = decodeIt((string)dr["View"]);
                 }
                 catch { }
                 try
                 {
-                    modpw = PassStore.Access.decodeIt((string)dr["Modify"]);
+                    modpw = decodeIt((string)dr["Modify"]);
                 }
                 catch { }
                 dr.Close();
@@ -127,12 +127,12 @@ namespace PassStore
             {
                 OleDbConnection objConn = new OleDbConnection(MainWindow.connString.Replace("**FILE**", MainWindow.getFileName()));
                 objConn.Open();
-                string strSQL = "UPDATE Access SET [View]='" + PassStore.Access.encodeIt(viewpw) + "',[Modify]='" + PassStore.Access.encodeIt(modpw) + "' WHERE [ID]=1;";
+                string strSQL = "UPDATE Access SET [View]='" + encodeIt(viewpw) + "',[Modify]='" + encodeIt(modpw) + "' WHERE [ID]=1;";
                 OleDbCommand myCommand = new OleDbCommand(strSQL, objConn);
                 int result = myCommand.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    strSQL = "INSERT INTO Access VALUES(1,'" + PassStore.Access.encodeIt(viewpw) + "','" + PassStore.Access.encodeIt(modpw) + "');";
+                    strSQL = "INSERT INTO Access VALUES(1,'" + encodeIt(viewpw) + "','" + encodeIt(modpw) + "');";
                     myCommand = new OleDbCommand(strSQL, objConn);
                     result = myCommand.ExecuteNonQuery();
                 }
