@@ -167,7 +167,7 @@ namespace PassStore
 
         public static string encodeIt(string origString)
         {
-            origString = origString.Replace((char)0, (char)32).TrimStart();
+            origString = origString.Replace('\0', ' ').TrimStart();
             string encoded = "";
             foreach (char c in origString)
             {
