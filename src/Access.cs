@@ -121,7 +121,7 @@ namespace PassStore
             {
                 goodwrite = false;
                 MessageBox.Show("Modify password is blank which is not allowed!", "Warning - Blank Password", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            };
+            }
 
             if (goodwrite)
             {
