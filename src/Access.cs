@@ -175,11 +175,11 @@ namespace PassStore
                 encoded += index.ToString("X");
             }
 
-            string hexRule = encoded;
+            string hexString = encoded;
             encoded = "";
-            for (int i = hexRule.Length - 1; i >= 0; i--)
+            for (int i = hexString.Length - 1; i >= 0; i--)
             {
-                encoded += hexRule.Substring(i, 1);
+                encoded += hexString.Substring(i, 1);
             }
 
             return encoded;
